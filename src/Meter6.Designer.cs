@@ -5,33 +5,6 @@ using System.Windows.Forms;
 
 namespace VelmeZo
 {
-	public class Meter_EventArgs : EventArgs
-	{
-		/// <summary>
-		/// 获取或设置站地址
-		/// </summary>
-		public int m_Addr { get; set; }
-
-		/// <summary>
-		/// 获取或设置通道值
-		/// </summary>
-		public int m_Channel { get; set; }
-	}
-
-	public class HDMeter_EventArgs : EventArgs
-	{
-		/// <summary>
-		/// 获取或设置站地址
-		/// </summary>
-		public int m_Addr { get; set; }
-
-		/// <summary>
-		/// 获取或设置通道值
-		/// </summary>
-		public int m_Channel { get; set; }
-
-		public int outputvalue { get; set; }
-	}
 	public class Meter6 : UserControl
 	{
 		/// <summary> 
