@@ -236,8 +236,9 @@ namespace VelmeZo
 
 		private void picButton1_Click(object sender, EventArgs e)
 		{
-			if (hdHandHandler != null)
-				hdHandHandler(sender, new HDMeter_EventArgs() { m_Addr = m_Addr, m_Channel = m_Channel, outputvalue = int.Parse(textBox1.Text) });
+			int outputvalue;
+			if (hdHandHandler != null && int.TryParse(textBox1.Text, out outputvalue))
+				hdHandHandler(sender, new HDMeter_EventArgs() { m_Addr = m_Addr, m_Channel = m_Channel, outputvalue = outputvalue });
 		}
 
 		private void textBox1_TextChanged(object sender, EventArgs e)

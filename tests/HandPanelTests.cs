@@ -55,6 +55,13 @@ namespace VelmeZo.Tests
             Assert.Equal(new[] { 8, 3 }, new[] { edit.m_Addr, edit.m_Channel });
             var hand = Assert.Single(hands);
             Assert.Equal(new[] { 8, 3, 45 }, new[] { hand.m_Addr, hand.m_Channel, hand.outputvalue });
+
+            // A decimal SV goes into the box as it is: the hand button then has no whole number to raise.
+            var decimalSv = Show(new Meter6(8, 3, "heater"));
+            decimalSv.Hd_HandEvent += (s, e) => hands.Add(e);
+            decimalSv.SetPvSv("61", "45.5");
+            Click(decimalSv, "picButton1");
+            Assert.Single(hands);
         }
 
         [Fact]
