@@ -171,7 +171,7 @@ namespace VelmeZo
             this.Controls.Add(this.labelPv1);
             this.Name = "Meter4";
             this.Size = new System.Drawing.Size(369, 255);
-            this.Load += new System.EventHandler(this.Meter3_Load);
+            this.Load += new System.EventHandler(this.Meter4_Load);
             this.ResumeLayout(false);
 
         }

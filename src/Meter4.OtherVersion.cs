@@ -66,7 +66,7 @@ namespace VelmeZo
             }
         }
 
-        private void Meter3_Load(object sender, EventArgs e)
+        private void Meter4_Load(object sender, EventArgs e)
         {
             // One Font instance is shared by all four value labels.
             labelPv1.Font = labelPv2.Font = labelPv.Font = labelsv.Font = new Font("SPORTSLCD", 21);
@@ -230,7 +230,7 @@ namespace VelmeZo
             this.Controls.Add(this.labelPv1);
             this.Name = "Meter4";
             this.Size = new System.Drawing.Size(369, 255);
-            this.Load += new System.EventHandler(this.Meter3_Load);
+            this.Load += new System.EventHandler(this.Meter4_Load);
             this.ResumeLayout(false);
         }
 

@@ -58,7 +58,7 @@ namespace VelmeZo
             }
         }
 
-        private void Meter3_Load(object sender, EventArgs e)
+        private void Meter4_Load(object sender, EventArgs e)
         {
             labelPv1.Font =labelPv2.Font= labelPv.Font = labelsv.Font = new Font("SPORTSLCD", 21f, FontStyle.Regular);
             Lmatername.Text = string.Format("Addr:{0} Channel:{1}", m_Addr, m_Channel);
