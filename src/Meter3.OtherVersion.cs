@@ -51,10 +51,9 @@ namespace VelmeZo
 		/// <param name="alm8"></param>
 		public void SetPvSv(string pv, bool alm1, bool alm2, bool alm3, bool alm4, bool alm5, bool alm6, bool alm7, bool alm8)
 		{
-			Action action = null;
 			try
 			{
-				if (action == null) action = () =>
+				Action action = () =>
 					{
 						labelPv.Text = pv;
 						lalm1.Image = leftLed[Convert.ToInt32(alm1)];

@@ -40,12 +40,11 @@ namespace VelmeZo
 		/// <param name="sv"></param>
 		public void SetPvSv(string pv, string sv)
 		{
-			Action action = null;
 			spantime = spantime > 2 ? 0 : spantime + 1;
 
 			try
 			{
-				if (action == null) action = () =>
+				Action action = () =>
 				{
 					labelPv.Text = pv;
 					labelSv.Text = sv;
