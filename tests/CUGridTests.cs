@@ -5,7 +5,7 @@ using Xunit;
 
 namespace VelmeZo.Tests
 {
-    /// <summary>Job 8: CUGrid's preset rules as a user meets them.</summary>
+    /// <summary>CUGrid's preset rules as a user meets them.</summary>
     public class CUGridTests : FormTest
     {
         [Fact]

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace VelmeZo.Tests
 {
-    /// <summary>Jobs 5 and 6: Meter5 and Meter6, with their hand buttons and Meter6's output box.</summary>
+    /// <summary>Meter5 and Meter6, with their hand buttons and Meter6's output box.</summary>
     public class HandPanelTests : FormTest
     {
         [Fact]

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace VelmeZo.Tests
 {
-    /// <summary>Jobs 1 to 4: Meter, Meter2, Meter3 and Meter4, and the rules their updates rest on.</summary>
+    /// <summary>Meter, Meter2, Meter3 and Meter4, and the rules their updates rest on.</summary>
     public class PanelTests : FormTest
     {
         static int Bar(Control panel)

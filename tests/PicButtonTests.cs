@@ -6,7 +6,7 @@ using Xunit;
 
 namespace VelmeZo.Tests
 {
-    /// <summary>Job 7: what PicButton draws as the pointer rests on, presses and leaves it.</summary>
+    /// <summary>What PicButton draws as the pointer rests on, presses and leaves it.</summary>
     public class PicButtonTests : FormTest
     {
         static Bitmap Plain(Color color)
